@@ -25,13 +25,17 @@ error_page() { [ "$(get "$1" "$2")" = 500 ] && has "$2" 'class="exceptionMessage
 
 check "a failing page gets the host's error page" error_page 'throw.aspx?m=first+fault' page
 get show.aspx stored > /dev/null
-check "the header holds the top-level message" has stored 'Error Encabezado: Exception of type '"'"'System.Web.HttpUnhandledException'"'"
+check "the header holds the top-level message" has stored 'Error Encabezado: Exception of type &#39;System.Web.HttpUnhandledException&#39;'
 check "the detail is the page's own error" has stored 'Error: first fault<br/><br/>Metodo: PageFails<br/><br/>Stack: '
 
 get 'throw.aspx?m=second+fault' page > /dev/null
 get show.aspx stored > /dev/null
 check "a new error replaces the description" has stored 'Error: second fault'
 check "the old description is gone" [ "$(grep -o 'Error Encabezado' "$work/stored" | wc -l)" = 1 ]
+
+get 'throw.aspx?m=%3Ci%3Etoday%3C/i%3E' page > /dev/null
+get show.aspx stored > /dev/null
+check "markup from the client is stored as text" has stored '(m=&quot;&lt;i&gt;today&lt;/i&gt;&quot;)'
 
 get throw.ashx page > /dev/null
 get show.aspx stored > /dev/null

@@ -37,10 +37,10 @@ namespace ASP
 
             // The top-level message goes first and the detail is appended after it, so this
             // assignment replaces any earlier stored description instead of growing it.
-            Session["_ErrValor"] = "<b style=\"color:Red\"><br/>Error Encabezado: " + Server.GetLastError().Message + "<br/>";
+            Session["_ErrValor"] = "<b style=\"color:Red\"><br/>Error Encabezado: " + Server.HtmlEncode(Server.GetLastError().Message) + "<br/>";
             // Operators.AddObject joins the stored session object with the string using Visual
             // Basic '+' rules.
-            Session["_ErrValor"] = Operators.AddObject(Session["_ErrValor"], "<b style=\"color:Red\"><br/>Error: " + ex.Message + "<br/><br/>Metodo: " + ex.TargetSite.Name + "<br/><br/>Stack: " + ex.StackTrace + "</b>");
+            Session["_ErrValor"] = Operators.AddObject(Session["_ErrValor"], "<b style=\"color:Red\"><br/>Error: " + Server.HtmlEncode(ex.Message) + "<br/><br/>Metodo: " + Server.HtmlEncode(ex.TargetSite.Name) + "<br/><br/>Stack: " + Server.HtmlEncode(ex.StackTrace) + "</b>");
         }
 
         public void Session_Start(object sender, System.EventArgs e)
