@@ -40,9 +40,7 @@ namespace My
             [global::System.Diagnostics.DebuggerHidden()]
             get
             {
-                MyComputer instance = m_ComputerObjectProvider.GetInstance;
-
-                return instance;
+                return m_ComputerObjectProvider.GetInstance;
             }
         }
 
@@ -55,9 +53,7 @@ namespace My
             [global::System.Diagnostics.DebuggerHidden()]
             get
             {
-                global::Microsoft.VisualBasic.ApplicationServices.WebUser instance = m_UserObjectProvider.GetInstance;
-
-                return instance;
+                return m_UserObjectProvider.GetInstance;
             }
         }
 
@@ -118,9 +114,7 @@ namespace My
             [global::System.Diagnostics.DebuggerHidden()]
             get
             {
-                global::Microsoft.VisualBasic.Logging.AspLog instance = m_LogObjectProvider.GetInstance;
-
-                return instance;
+                return m_LogObjectProvider.GetInstance;
             }
         }
 
