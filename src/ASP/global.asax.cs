@@ -80,8 +80,7 @@ namespace __ASP
 
         public static object Create_ASP_global_asax()
         {
-            object theObject = new ASP.global_asax();
-            return theObject;
+            return new ASP.global_asax();
         }
     }
 }
